@@ -6,9 +6,9 @@ check()
 {
 	k=Software/Autodesk/AutoCAD/$1/ACAD-9001:409
 	r=$HOME/.mono/registry/CurrentUser/${k,,}/profiles
-	mkdir -p $r/c3d
-	echo '<values><value name="" type="string">C3D</value></values>' > $r/values.xml
-	echo "<values><value name=\"IsPureAcadProfile\" type=\"int\">$2</value></values>" > $r/c3d/values.xml
+	mkdir -p $r/p$2
+	echo "<values><value name=\"\" type=\"string\">P$2</value></values>" > $r/values.xml
+	echo "<values><value name=\"IsPureAcadProfile\" type=\"int\">$2</value></values>" > $r/p$2/values.xml
 	out=$(ACAD_PRODUCT_KEY=${k//\//\\} mono bin/acad.exe bin/SPLoader.dll SPLoader.SPLoader)
 	[ "$out" = "$3" ] && ((++passed)) || { ((++failed)); echo "FAIL $1 $2: $out"; }
 }
