@@ -27,8 +27,8 @@ namespace SPLoader
 			key += "\\Profiles";
 			RegistryKey rkroot = Registry.CurrentUser;
 			rkroot = rkroot.OpenSubKey(key, false);
-			string currentResetProfile = rkroot.GetValue("").ToString();
-			rkroot = rkroot.OpenSubKey(currentResetProfile, false);
+			string currentProfile = rkroot.GetValue("").ToString();
+			rkroot = rkroot.OpenSubKey(currentProfile, false);
 			foreach (string val in rkroot.GetValueNames())
 			{
 				if (val == "IsPureAcadProfile" && rkroot.GetValue(val).ToString() == "1")
